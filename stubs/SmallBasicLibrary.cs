@@ -7,7 +7,7 @@ namespace Microsoft.SmallBasic.Library {
     /// <summary>A value that is text, and a number where its text reads as one.</summary>
     public struct Primitive {
         private readonly string text;
-        public Primitive(string text) { this.text = text; }
+        private Primitive(string text) { this.text = text; }
         public static implicit operator Primitive(string text) => new Primitive(text);
         public static implicit operator Primitive(double number) => new Primitive(number.ToString(CultureInfo.InvariantCulture));
         public override string ToString() => text ?? "";
