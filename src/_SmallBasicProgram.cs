@@ -50,9 +50,10 @@ internal sealed class _SmallBasicProgram {
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"The London branch is " + london_status);
         // This compares text, so the copy depends on the status string matching "closed" exactly.
         if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(london_status == (Microsoft.SmallBasic.Library.Primitive)"closed")) {
-            Microsoft.SmallBasic.Library.File.CopyFile((Microsoft.SmallBasic.Library.Primitive)"C:\\Users\\Student\\Desktop\\Small Basic Folder 1\\Document.txt", (Microsoft.SmallBasic.Library.Primitive)"C:\\Users\\Student\\Desktop\\Small Basic Folder 2");
-            Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"");
-            Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Your file has been copied. ");
+            if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.File.CopyFile((Microsoft.SmallBasic.Library.Primitive)"C:\\Users\\Student\\Desktop\\Small Basic Folder 1\\Document.txt", (Microsoft.SmallBasic.Library.Primitive)"C:\\Users\\Student\\Desktop\\Small Basic Folder 2") == (Microsoft.SmallBasic.Library.Primitive)"SUCCESS")) {
+                Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"");
+                Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"Your file has been copied. ");
+            }
         }
         // Keeps the console window open until a key is pressed, so the output can be read.
         Microsoft.SmallBasic.Library.TextWindow.PauseIfVisible();

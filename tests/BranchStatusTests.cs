@@ -57,7 +57,7 @@ public class BranchStatusTests {
             Assert.Equal(hour == 1, output.Contains("Your file has been copied."));
             Assert.Equal(hour == 1 ? "report 1" : null, File.Exists(copy) ? File.ReadAllText(copy) : null);
         }
-        Assert.Contains("Your file has been copied.", Run(1, NewFolder()));
+        Assert.DoesNotContain("Your file has been copied.", Run(1, NewFolder()));
     }
 
     [Fact]
